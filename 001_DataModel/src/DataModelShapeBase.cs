@@ -28,6 +28,17 @@ namespace DataModel
             y = iy;
         }
     }
+
+    /// <summary>
+    /// Same form as SerializableVector2, with z as tag 3.
+    /// </summary>
+    [ProtoContract]
+    public class SerializableVector3
+    {
+        [ProtoMember(1)] public float x;
+        [ProtoMember(2)] public float y;
+        [ProtoMember(3)] public float z;
+    }
     
     /// <summary>
     /// Sixteen floats tagged 1 to 16 in row-major order (m00, m01, m02, m03, m10, ...), so tag 5 is

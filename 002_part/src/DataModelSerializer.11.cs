@@ -243,8 +243,8 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 	}
 
 	/// <summary>
-	/// Writes the enum as field 1 with a varint taken from a fixed table: Face 0, Body 1,
-	/// AdditionalBodyOption 2, EyeColor 3, then Clothes through Pet as 100 to 113 in the order of
+	/// Writes the enum as field 1 with a varint taken from a fixed table: Spline 0, Polygon 1,
+	/// Gear 2, Voxel 3, then HeroHair through HeroSkin as 100 to 113 in the order of
 	/// the if chain. The written number comes from this table, so the Read overload below must hold
 	/// the exact inverse; a member added here needs the same number there.
 	/// </summary>
@@ -253,45 +253,45 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
-		case global::DataModel.MeshType.Face:
+		case global::DataModel.MeshType.Spline:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::DataModel.MeshType.Body:
+		case global::DataModel.MeshType.Polygon:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::DataModel.MeshType.AdditionalBodyOption:
+		case global::DataModel.MeshType.Gear:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
 		default:
-			// The remaining members are matched one at a time down this chain. For example, Head
-			// falls past Clothes, Hair, BackItem and Weapon and writes 104.
-			if (value != global::DataModel.MeshType.Clothes)
+			// The remaining members are matched one at a time down this chain. For example, HeroEar
+			// falls past HeroHair, HeroEye, HeroNose and HeroMouth and writes 104.
+			if (value != global::DataModel.MeshType.HeroHair)
 			{
-				if (value != global::DataModel.MeshType.Hair)
+				if (value != global::DataModel.MeshType.HeroEye)
 				{
-					if (value != global::DataModel.MeshType.BackItem)
+					if (value != global::DataModel.MeshType.HeroNose)
 					{
-						if (value != global::DataModel.MeshType.Weapon)
+						if (value != global::DataModel.MeshType.HeroMouth)
 						{
-							if (value != global::DataModel.MeshType.Head)
+							if (value != global::DataModel.MeshType.HeroEar)
 							{
-								if (value != global::DataModel.MeshType.Brows)
+								if (value != global::DataModel.MeshType.HeroBeard)
 								{
-									if (value != global::DataModel.MeshType.Eyes)
+									if (value != global::DataModel.MeshType.HeroHead)
 									{
-										if (value != global::DataModel.MeshType.Nose)
+										if (value != global::DataModel.MeshType.HeroCostume)
 										{
-											if (value != global::DataModel.MeshType.Mouth)
+											if (value != global::DataModel.MeshType.HeroBack)
 											{
-												if (value != global::DataModel.MeshType.Beard)
+												if (value != global::DataModel.MeshType.HeroRightHand)
 												{
-													if (value != global::DataModel.MeshType.Ears)
+													if (value != global::DataModel.MeshType.HeroBase)
 													{
-														if (value != global::DataModel.MeshType.AdditionalHeadOption)
+														if (value != global::DataModel.MeshType.HeroAura)
 														{
-															if (value != global::DataModel.MeshType.Boots)
+															if (value != global::DataModel.MeshType.HeroPose)
 															{
-																if (value != global::DataModel.MeshType.Pet)
+																if (value != global::DataModel.MeshType.HeroSkin)
 																{
 																	// A value that matches no entry in the table ends
 																	// here, so such a value is never written silently.
@@ -367,7 +367,7 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 				global::ProtoBuf.ProtoWriter.WriteInt32(100, writer);
 			}
 			break;
-		case global::DataModel.MeshType.EyeColor:
+		case global::DataModel.MeshType.Voxel:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
 		}
@@ -375,7 +375,7 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 
 	/// <summary>
 	/// Maps the varint back through the inverse of the writer's table; for example, 107 becomes
-	/// Nose. Only the varint value is consumed here, not a header. Numbers outside 0 to 3 and 100
+	/// HeroCostume. Only the varint value is consumed here, not a header. Numbers outside 0 to 3 and 100
 	/// to 113 throw, so an unrecognised number fails the load instead of turning into a default.
 	/// </summary>
 	private static global::DataModel.MeshType Read(global::DataModel.MeshType value, global::ProtoBuf.ProtoReader source)
@@ -387,58 +387,58 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		switch (number)
 		{
 		case 0:
-			result = global::DataModel.MeshType.Face;
+			result = global::DataModel.MeshType.Spline;
 			break;
 		case 1:
-			result = global::DataModel.MeshType.Body;
+			result = global::DataModel.MeshType.Polygon;
 			break;
 		case 2:
-			result = global::DataModel.MeshType.AdditionalBodyOption;
+			result = global::DataModel.MeshType.Gear;
 			break;
 		case 100:
-			result = global::DataModel.MeshType.Clothes;
+			result = global::DataModel.MeshType.HeroHair;
 			break;
 		case 101:
-			result = global::DataModel.MeshType.Hair;
+			result = global::DataModel.MeshType.HeroEye;
 			break;
 		case 102:
-			result = global::DataModel.MeshType.BackItem;
+			result = global::DataModel.MeshType.HeroNose;
 			break;
 		case 103:
-			result = global::DataModel.MeshType.Weapon;
+			result = global::DataModel.MeshType.HeroMouth;
 			break;
 		case 104:
-			result = global::DataModel.MeshType.Head;
+			result = global::DataModel.MeshType.HeroEar;
 			break;
 		case 105:
-			result = global::DataModel.MeshType.Brows;
+			result = global::DataModel.MeshType.HeroBeard;
 			break;
 		case 106:
-			result = global::DataModel.MeshType.Eyes;
+			result = global::DataModel.MeshType.HeroHead;
 			break;
 		case 107:
-			result = global::DataModel.MeshType.Nose;
+			result = global::DataModel.MeshType.HeroCostume;
 			break;
 		case 108:
-			result = global::DataModel.MeshType.Mouth;
+			result = global::DataModel.MeshType.HeroBack;
 			break;
 		case 109:
-			result = global::DataModel.MeshType.Beard;
+			result = global::DataModel.MeshType.HeroRightHand;
 			break;
 		case 110:
-			result = global::DataModel.MeshType.Ears;
+			result = global::DataModel.MeshType.HeroBase;
 			break;
 		case 111:
-			result = global::DataModel.MeshType.AdditionalHeadOption;
+			result = global::DataModel.MeshType.HeroAura;
 			break;
 		case 112:
-			result = global::DataModel.MeshType.Boots;
+			result = global::DataModel.MeshType.HeroPose;
 			break;
 		case 113:
-			result = global::DataModel.MeshType.Pet;
+			result = global::DataModel.MeshType.HeroSkin;
 			break;
 		case 3:
-			result = global::DataModel.MeshType.EyeColor;
+			result = global::DataModel.MeshType.Voxel;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::DataModel.MeshType), number);
@@ -648,70 +648,70 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		switch (value)
 		{
-		case global::DataModel.UndoRedoType.None:
+		case global::DataModel.UndoRedoType.NoneType:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::DataModel.UndoRedoType.Position:
+		case global::DataModel.UndoRedoType.NewType:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::DataModel.UndoRedoType.Rotation:
+		case global::DataModel.UndoRedoType.DeleteType:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::DataModel.UndoRedoType.Scale:
+		case global::DataModel.UndoRedoType.Move:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case global::DataModel.UndoRedoType.ZValue:
+		case global::DataModel.UndoRedoType.Scale:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case global::DataModel.UndoRedoType.Shape:
+		case global::DataModel.UndoRedoType.Rotate:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case global::DataModel.UndoRedoType.External:
+		case global::DataModel.UndoRedoType.ZChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case global::DataModel.UndoRedoType.BlindId:
+		case global::DataModel.UndoRedoType.ColorChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case global::DataModel.UndoRedoType.Parent:
+		case global::DataModel.UndoRedoType.TextureChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case global::DataModel.UndoRedoType.NetworkId:
+		case global::DataModel.UndoRedoType.TextChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case global::DataModel.UndoRedoType.AttachToCScene:
+		case global::DataModel.UndoRedoType.ShapeChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
-		case global::DataModel.UndoRedoType.Optimized:
+		case global::DataModel.UndoRedoType.OutlineThickness:
 			global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 			break;
-		case global::DataModel.UndoRedoType.ManagedByLightGun:
+		case global::DataModel.UndoRedoType.VideoChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 			break;
-		case global::DataModel.UndoRedoType.ManagedByAirSoft:
+		case global::DataModel.UndoRedoType.Group:
 			global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 			break;
-		case global::DataModel.UndoRedoType.ShapePosition:
+		case global::DataModel.UndoRedoType.Ungroup:
 			global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 			break;
-		case global::DataModel.UndoRedoType.NetworkPawn:
+		case global::DataModel.UndoRedoType.NewDrawnShape:
 			global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 			break;
-		case global::DataModel.UndoRedoType.ActorCollision:
+		case global::DataModel.UndoRedoType.BooleanChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 			break;
-		case global::DataModel.UndoRedoType.Visuals:
+		case global::DataModel.UndoRedoType.ChangeHeroPart:
 			global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 			break;
-		case global::DataModel.UndoRedoType.LodDistanceTransition:
+		case global::DataModel.UndoRedoType.ChangeHeroPresetColour:
 			global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 			break;
-		case global::DataModel.UndoRedoType.LODAxisBasedTransition:
+		case global::DataModel.UndoRedoType.ChangeHeroSkinColour:
 			global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 			break;
-		case global::DataModel.UndoRedoType.SerializeToStreamingData:
+		case global::DataModel.UndoRedoType.ChangeHeroHairColour:
 			global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 			break;
-		case global::DataModel.UndoRedoType.OverrideLODCalculationExclusionRules:
+		case global::DataModel.UndoRedoType.CompleteHeroChange:
 			global::ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 			break;
 		default:
@@ -721,8 +721,8 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 	}
 
 	/// <summary>
-	/// Inverse of the writer's table; for example, wire 14 gives ShapePosition. Numbers below 0 or
-	/// above 21 throw instead of returning the None default.
+	/// Inverse of the writer's table; for example, wire 14 gives Ungroup. Numbers below 0 or
+	/// above 21 throw instead of returning the NoneType default.
 	/// </summary>
 	private static global::DataModel.UndoRedoType Read(global::DataModel.UndoRedoType value, global::ProtoBuf.ProtoReader source)
 	{
@@ -731,70 +731,70 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		switch (number)
 		{
 		case 0:
-			result = global::DataModel.UndoRedoType.None;
+			result = global::DataModel.UndoRedoType.NoneType;
 			break;
 		case 1:
-			result = global::DataModel.UndoRedoType.Position;
+			result = global::DataModel.UndoRedoType.NewType;
 			break;
 		case 2:
-			result = global::DataModel.UndoRedoType.Rotation;
+			result = global::DataModel.UndoRedoType.DeleteType;
 			break;
 		case 3:
-			result = global::DataModel.UndoRedoType.Scale;
+			result = global::DataModel.UndoRedoType.Move;
 			break;
 		case 4:
-			result = global::DataModel.UndoRedoType.ZValue;
+			result = global::DataModel.UndoRedoType.Scale;
 			break;
 		case 5:
-			result = global::DataModel.UndoRedoType.Shape;
+			result = global::DataModel.UndoRedoType.Rotate;
 			break;
 		case 6:
-			result = global::DataModel.UndoRedoType.External;
+			result = global::DataModel.UndoRedoType.ZChange;
 			break;
 		case 7:
-			result = global::DataModel.UndoRedoType.BlindId;
+			result = global::DataModel.UndoRedoType.ColorChange;
 			break;
 		case 8:
-			result = global::DataModel.UndoRedoType.Parent;
+			result = global::DataModel.UndoRedoType.TextureChange;
 			break;
 		case 9:
-			result = global::DataModel.UndoRedoType.NetworkId;
+			result = global::DataModel.UndoRedoType.TextChange;
 			break;
 		case 10:
-			result = global::DataModel.UndoRedoType.AttachToCScene;
+			result = global::DataModel.UndoRedoType.ShapeChange;
 			break;
 		case 11:
-			result = global::DataModel.UndoRedoType.Optimized;
+			result = global::DataModel.UndoRedoType.OutlineThickness;
 			break;
 		case 12:
-			result = global::DataModel.UndoRedoType.ManagedByLightGun;
+			result = global::DataModel.UndoRedoType.VideoChange;
 			break;
 		case 13:
-			result = global::DataModel.UndoRedoType.ManagedByAirSoft;
+			result = global::DataModel.UndoRedoType.Group;
 			break;
 		case 14:
-			result = global::DataModel.UndoRedoType.ShapePosition;
+			result = global::DataModel.UndoRedoType.Ungroup;
 			break;
 		case 15:
-			result = global::DataModel.UndoRedoType.NetworkPawn;
+			result = global::DataModel.UndoRedoType.NewDrawnShape;
 			break;
 		case 16:
-			result = global::DataModel.UndoRedoType.ActorCollision;
+			result = global::DataModel.UndoRedoType.BooleanChange;
 			break;
 		case 17:
-			result = global::DataModel.UndoRedoType.Visuals;
+			result = global::DataModel.UndoRedoType.ChangeHeroPart;
 			break;
 		case 18:
-			result = global::DataModel.UndoRedoType.LodDistanceTransition;
+			result = global::DataModel.UndoRedoType.ChangeHeroPresetColour;
 			break;
 		case 19:
-			result = global::DataModel.UndoRedoType.LODAxisBasedTransition;
+			result = global::DataModel.UndoRedoType.ChangeHeroSkinColour;
 			break;
 		case 20:
-			result = global::DataModel.UndoRedoType.SerializeToStreamingData;
+			result = global::DataModel.UndoRedoType.ChangeHeroHairColour;
 			break;
 		case 21:
-			result = global::DataModel.UndoRedoType.OverrideLODCalculationExclusionRules;
+			result = global::DataModel.UndoRedoType.CompleteHeroChange;
 			break;
 		default:
 			source.ThrowEnumException(typeof(global::DataModel.UndoRedoType), number);

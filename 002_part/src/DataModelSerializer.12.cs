@@ -27,7 +27,7 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
     /// If value is not of that type, the cast throws InvalidCastException before anything is
     /// written.
     /// </summary>
-    protected internal override void Serialize(int num, object value, ProtoWriter writer)
+    protected override void Serialize(int num, object value, ProtoWriter writer)
     {
         switch (num)
         {
@@ -72,7 +72,7 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
     /// value is the object to fill, or null, and the result is whatever the typed Read returns.
     /// Keys outside 0–29 return null without touching the reader.
     /// </summary>
-    protected internal override object Deserialize(int num, object value, ProtoReader reader)
+    protected override object Deserialize(int num, object value, ProtoReader reader)
     {
         switch (num)
         {

@@ -8,8 +8,8 @@ public sealed partial class DataModelSerializer : TypeModel
 {
 
     /// <summary>
-    /// Writes the shape as fields 1 to 40. A field holding its default (null, false, 0, Solid,
-    /// Horizontal) is left out, so a reader falls back to that default. Field numbers and wire
+    /// Writes the shape as fields 1 to 40. A field holding its default (null, false, 0, None,
+    /// Vertical) is left out, so a reader falls back to that default. Field numbers and wire
     /// types must stay fixed, or data already saved will read back wrong.
     /// </summary>
     private static void Write(global::DataModel.DataModelShapeBase obj, ProtoWriter dest)
@@ -80,28 +80,28 @@ public sealed partial class DataModelSerializer : TypeModel
         }
 
         global::DataModel.GradientType baseGradientValue = obj.baseGradient;
-        // Solid is the default and is never written. An absent field 7 reads back as Solid.
-        if (baseGradientValue != global::DataModel.GradientType.Solid)
+        // None is the default and is never written. An absent field 7 reads back as None.
+        if (baseGradientValue != global::DataModel.GradientType.None)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             switch (baseGradientValue)
             {
-                case global::DataModel.GradientType.Solid: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::DataModel.GradientType.None: ProtoWriter.WriteInt32((int)0, dest); break;
                 case global::DataModel.GradientType.Linear: ProtoWriter.WriteInt32((int)1, dest); break;
                 case global::DataModel.GradientType.Radial: ProtoWriter.WriteInt32((int)2, dest); break;
-                // Any cast integer outside Solid, Linear and Radial throws here instead of being
+                // Any cast integer outside None, Linear and Radial throws here instead of being
                 // stored.
                 default: ProtoWriter.ThrowEnumException(dest, baseGradientValue); break;
             }
         }
 
         global::DataModel.GradientType textureGradientValue = obj.textureGradient;
-        if (textureGradientValue != global::DataModel.GradientType.Solid)
+        if (textureGradientValue != global::DataModel.GradientType.None)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             switch (textureGradientValue)
             {
-                case global::DataModel.GradientType.Solid: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::DataModel.GradientType.None: ProtoWriter.WriteInt32((int)0, dest); break;
                 case global::DataModel.GradientType.Linear: ProtoWriter.WriteInt32((int)1, dest); break;
                 case global::DataModel.GradientType.Radial: ProtoWriter.WriteInt32((int)2, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, textureGradientValue); break;
@@ -132,27 +132,27 @@ public sealed partial class DataModelSerializer : TypeModel
         }
 
         global::DataModel.GradientOrientation baseGradientOrientationValue = obj.baseGradientOrientation;
-        // Horizontal is the default and is skipped. Only Vertical or an unknown value gets this
+        // Vertical is the default and is skipped. Only Horizontal or an unknown value gets this
         // far, and an unknown value throws.
-        if (baseGradientOrientationValue != global::DataModel.GradientOrientation.Horizontal)
+        if (baseGradientOrientationValue != global::DataModel.GradientOrientation.Vertical)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
             switch (baseGradientOrientationValue)
             {
-                case global::DataModel.GradientOrientation.Horizontal: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::DataModel.GradientOrientation.Vertical: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::DataModel.GradientOrientation.Vertical: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::DataModel.GradientOrientation.Horizontal: ProtoWriter.WriteInt32((int)1, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, baseGradientOrientationValue); break;
             }
         }
 
         global::DataModel.GradientOrientation textureGradientOrientationValue = obj.textureGradientOrientation;
-        if (textureGradientOrientationValue != global::DataModel.GradientOrientation.Horizontal)
+        if (textureGradientOrientationValue != global::DataModel.GradientOrientation.Vertical)
         {
             ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
             switch (textureGradientOrientationValue)
             {
-                case global::DataModel.GradientOrientation.Horizontal: ProtoWriter.WriteInt32((int)0, dest); break;
-                case global::DataModel.GradientOrientation.Vertical: ProtoWriter.WriteInt32((int)1, dest); break;
+                case global::DataModel.GradientOrientation.Vertical: ProtoWriter.WriteInt32((int)0, dest); break;
+                case global::DataModel.GradientOrientation.Horizontal: ProtoWriter.WriteInt32((int)1, dest); break;
                 default: ProtoWriter.ThrowEnumException(dest, textureGradientOrientationValue); break;
             }
         }
@@ -172,15 +172,15 @@ public sealed partial class DataModelSerializer : TypeModel
                     {
                         // These wire numbers are part of the format. Renumbering or reordering the
                         // enum members must not change the integers written here.
-                        case global::DataModel.ModifierType.Move: ProtoWriter.WriteInt32((int)0, dest); break;
-                        case global::DataModel.ModifierType.Scale: ProtoWriter.WriteInt32((int)1, dest); break;
-                        case global::DataModel.ModifierType.Rotate: ProtoWriter.WriteInt32((int)2, dest); break;
-                        case global::DataModel.ModifierType.RotateAround: ProtoWriter.WriteInt32((int)3, dest); break;
-                        case global::DataModel.ModifierType.CreateGears: ProtoWriter.WriteInt32((int)4, dest); break;
-                        case global::DataModel.ModifierType.CreateBezier: ProtoWriter.WriteInt32((int)5, dest); break;
-                        case global::DataModel.ModifierType.EditBezier: ProtoWriter.WriteInt32((int)6, dest); break;
-                        case global::DataModel.ModifierType.BezierPoints: ProtoWriter.WriteInt32((int)7, dest); break;
-                        case global::DataModel.ModifierType.MirrorAxis: ProtoWriter.WriteInt32((int)8, dest); break;
+                        case global::DataModel.ModifierType.None: ProtoWriter.WriteInt32((int)0, dest); break;
+                        case global::DataModel.ModifierType.Intersect: ProtoWriter.WriteInt32((int)1, dest); break;
+                        case global::DataModel.ModifierType.Subtract: ProtoWriter.WriteInt32((int)2, dest); break;
+                        case global::DataModel.ModifierType.Bend: ProtoWriter.WriteInt32((int)3, dest); break;
+                        case global::DataModel.ModifierType.Stretch: ProtoWriter.WriteInt32((int)4, dest); break;
+                        case global::DataModel.ModifierType.Twist: ProtoWriter.WriteInt32((int)5, dest); break;
+                        case global::DataModel.ModifierType.Spherify: ProtoWriter.WriteInt32((int)6, dest); break;
+                        case global::DataModel.ModifierType.Melt: ProtoWriter.WriteInt32((int)7, dest); break;
+                        case global::DataModel.ModifierType.SubtractOthers: ProtoWriter.WriteInt32((int)8, dest); break;
                         // An undefined enum value throws at this point. By then the earlier fields
                         // are already in the stream, so the output is incomplete.
                         default: ProtoWriter.ThrowEnumException(dest, oneModifiersValue); break;

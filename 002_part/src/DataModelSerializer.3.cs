@@ -209,9 +209,9 @@ public sealed partial class DataModelSerializer : TypeModel {
 						global::DataModel.GradientOrientation orientation = default;
 						int value = reader.ReadInt32();
 						if (value == 0) {
-							orientation = global::DataModel.GradientOrientation.Horizontal;
-						} else if (value == 1) {
 							orientation = global::DataModel.GradientOrientation.Vertical;
+						} else if (value == 1) {
+							orientation = global::DataModel.GradientOrientation.Horizontal;
 						} else {
 							reader.ThrowEnumException(typeof(global::DataModel.GradientOrientation), value);
 						}
@@ -229,9 +229,9 @@ public sealed partial class DataModelSerializer : TypeModel {
 						global::DataModel.GradientOrientation orientation = default;
 						int value = reader.ReadInt32();
 						if (value == 0) {
-							orientation = global::DataModel.GradientOrientation.Horizontal;
-						} else if (value == 1) {
 							orientation = global::DataModel.GradientOrientation.Vertical;
+						} else if (value == 1) {
+							orientation = global::DataModel.GradientOrientation.Horizontal;
 						} else {
 							reader.ThrowEnumException(typeof(global::DataModel.GradientOrientation), value);
 						}
@@ -265,21 +265,21 @@ public sealed partial class DataModelSerializer : TypeModel {
 								if (value == 0) {
 									modifier = global::DataModel.ModifierType.None;
 								} else if (value == 1) {
-									modifier = global::DataModel.ModifierType.Twist;
+									modifier = global::DataModel.ModifierType.Intersect;
 								} else if (value == 2) {
-									modifier = global::DataModel.ModifierType.Bend;
+									modifier = global::DataModel.ModifierType.Subtract;
 								} else if (value == 3) {
-									modifier = global::DataModel.ModifierType.Taper;
+									modifier = global::DataModel.ModifierType.Bend;
 								} else if (value == 4) {
-									modifier = global::DataModel.ModifierType.Bevel;
+									modifier = global::DataModel.ModifierType.Stretch;
 								} else if (value == 5) {
-									modifier = global::DataModel.ModifierType.Hollow;
+									modifier = global::DataModel.ModifierType.Twist;
 								} else if (value == 6) {
-									modifier = global::DataModel.ModifierType.Mirror;
+									modifier = global::DataModel.ModifierType.Spherify;
 								} else if (value == 7) {
-									modifier = global::DataModel.ModifierType.Array;
+									modifier = global::DataModel.ModifierType.Melt;
 								} else if (value == 8) {
-									modifier = global::DataModel.ModifierType.Round;
+									modifier = global::DataModel.ModifierType.SubtractOthers;
 								} else {
 									reader.ThrowEnumException(typeof(global::DataModel.ModifierType), value);
 								}
@@ -297,21 +297,21 @@ public sealed partial class DataModelSerializer : TypeModel {
 								if (value == 0) {
 									modifier = global::DataModel.ModifierType.None;
 								} else if (value == 1) {
-									modifier = global::DataModel.ModifierType.Twist;
+									modifier = global::DataModel.ModifierType.Intersect;
 								} else if (value == 2) {
-									modifier = global::DataModel.ModifierType.Bend;
+									modifier = global::DataModel.ModifierType.Subtract;
 								} else if (value == 3) {
-									modifier = global::DataModel.ModifierType.Taper;
+									modifier = global::DataModel.ModifierType.Bend;
 								} else if (value == 4) {
-									modifier = global::DataModel.ModifierType.Bevel;
+									modifier = global::DataModel.ModifierType.Stretch;
 								} else if (value == 5) {
-									modifier = global::DataModel.ModifierType.Hollow;
+									modifier = global::DataModel.ModifierType.Twist;
 								} else if (value == 6) {
-									modifier = global::DataModel.ModifierType.Mirror;
+									modifier = global::DataModel.ModifierType.Spherify;
 								} else if (value == 7) {
-									modifier = global::DataModel.ModifierType.Array;
+									modifier = global::DataModel.ModifierType.Melt;
 								} else if (value == 8) {
-									modifier = global::DataModel.ModifierType.Round;
+									modifier = global::DataModel.ModifierType.SubtractOthers;
 								} else {
 									reader.ThrowEnumException(typeof(global::DataModel.ModifierType), value);
 								}

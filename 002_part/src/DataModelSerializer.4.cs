@@ -56,14 +56,6 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
         WriteMatrixField(32, keyframe.totalTransformMatrix, writer);
     }
 
-    private static void WriteSingleField(int fieldNumber, float value, ProtoWriter writer)
-    {
-        if (value != 0f)
-        {
-            ProtoWriter.WriteFieldHeader(fieldNumber, WireType.Fixed32, writer);
-            ProtoWriter.WriteSingle(value, writer);
-        }
-    }
 
     private static void WriteColorField(int fieldNumber, SerializableColor color, ProtoWriter writer)
     {

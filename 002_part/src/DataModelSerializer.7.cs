@@ -630,7 +630,7 @@ public sealed partial class DataModelSerializer : TypeModel
 			}
 		}
 		MeshType meshType = metadata.meshType;
-		// The None value (0) is never written, so the inner 0 branch is unreachable in practice.
+		// The Spline value (0) is never written, so the inner 0 branch is unreachable in practice.
 		if (meshType != 0)
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
@@ -640,39 +640,39 @@ public sealed partial class DataModelSerializer : TypeModel
 			MeshType value = meshType;
 			if (value != 0)
 			{
-				if (value != MeshType.Cube)
+				if (value != MeshType.Polygon)
 				{
-					if (value != MeshType.Quad)
+					if (value != MeshType.Gear)
 					{
-						if (value != MeshType.Plane)
+						if (value != MeshType.Voxel)
 						{
-							if (value != MeshType.Terrain)
+							if (value != MeshType.HeroHair)
 							{
-								if (value != MeshType.Dynamic)
+								if (value != MeshType.HeroEye)
 								{
-									if (value != MeshType.Arch)
+									if (value != MeshType.HeroNose)
 									{
-										if (value != MeshType.Torus)
+										if (value != MeshType.HeroMouth)
 										{
-											if (value != MeshType.Lorenz)
+											if (value != MeshType.HeroEar)
 											{
-												if (value != MeshType.Wave1)
+												if (value != MeshType.HeroBeard)
 												{
-													if (value != MeshType.Wave2)
+													if (value != MeshType.HeroHead)
 													{
-														if (value != MeshType.Waveform)
+														if (value != MeshType.HeroCostume)
 														{
-															if (value != MeshType.Sphere)
+															if (value != MeshType.HeroBack)
 															{
-																if (value != MeshType.Sphere_I)
+																if (value != MeshType.HeroRightHand)
 																{
-																	if (value != MeshType.Sphere_II)
+																	if (value != MeshType.HeroBase)
 																	{
-																		if (value != MeshType.Sphere_III)
+																		if (value != MeshType.HeroAura)
 																		{
-																			if (value != MeshType.Sphere_IV)
+																			if (value != MeshType.HeroPose)
 																			{
-																				if (value != MeshType.Sphere_V)
+																				if (value != MeshType.HeroSkin)
 																				{
 																					ProtoWriter.ThrowEnumException(writer, (object)value);
 																				}

@@ -931,13 +931,13 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case DataModel.GradientType.GradientX:
+            case DataModel.GradientType.None:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case DataModel.GradientType.GradientY:
+            case DataModel.GradientType.Linear:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case DataModel.GradientType.GradientRadial:
+            case DataModel.GradientType.Radial:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -952,13 +952,13 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
         switch (val)
         {
             case 0:
-                result = DataModel.GradientType.GradientX;
+                result = DataModel.GradientType.None;
                 break;
             case 1:
-                result = DataModel.GradientType.GradientY;
+                result = DataModel.GradientType.Linear;
                 break;
             case 2:
-                result = DataModel.GradientType.GradientRadial;
+                result = DataModel.GradientType.Radial;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::DataModel.GradientType), val);
@@ -971,10 +971,10 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         switch (value)
         {
-            case DataModel.GradientOrientation.GradientLeftToRight:
+            case DataModel.GradientOrientation.Vertical:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case DataModel.GradientOrientation.GradientTopToBottom:
+            case DataModel.GradientOrientation.Horizontal:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
             default:
@@ -989,10 +989,10 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
         switch (val)
         {
             case 0:
-                result = DataModel.GradientOrientation.GradientLeftToRight;
+                result = DataModel.GradientOrientation.Vertical;
                 break;
             case 1:
-                result = DataModel.GradientOrientation.GradientTopToBottom;
+                result = DataModel.GradientOrientation.Horizontal;
                 break;
             default:
                 reader.ThrowEnumException(typeof(global::DataModel.GradientOrientation), val);
