@@ -56,7 +56,6 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
         WriteMatrixField(32, keyframe.totalTransformMatrix, writer);
     }
 
-
     private static void WriteColorField(int fieldNumber, SerializableColor color, ProtoWriter writer)
     {
         if (color != null)
