@@ -52,8 +52,8 @@ namespace DataModel
         [ProtoMember(18)] public string localisedDescription;
         [ProtoMember(19)] public int cost = 1;
         [ProtoMember(20)] public string ownerName;
-        [ProtoMember(21)] public bool isOnServer;
-        [ProtoMember(22)] public bool isModifiedLocally;
+        [ProtoMember(21, IsRequired = true)] public bool isOnServer;
+        [ProtoMember(22, IsRequired = true)] public bool isModifiedLocally;
         [ProtoMember(23)] public bool isInVoxelDrawer;
         [ProtoMember(24)] public string category;
         [ProtoMember(25)] public string localisedName;
@@ -205,7 +205,7 @@ namespace DataModel
         [ProtoMember(25)]
         public bool isShared = false;
 
-        [ProtoMember(26)]
+        [ProtoMember(26, IsRequired = true)]
         public bool isCustomisable = true;
 
         [ProtoMember(27)]

@@ -47,26 +47,27 @@ namespace DataModel
     [ProtoContract]
     public class SerializableMatrix
     {
-        [ProtoMember(1)] public float m00;
+        [ProtoMember(1, IsRequired = true)] public float m00;
         [ProtoMember(2)] public float m01;
         [ProtoMember(3)] public float m02;
         [ProtoMember(4)] public float m03;
         [ProtoMember(5)] public float m10;
-        [ProtoMember(6)] public float m11;
+        [ProtoMember(6, IsRequired = true)] public float m11;
         [ProtoMember(7)] public float m12;
         [ProtoMember(8)] public float m13;
         [ProtoMember(9)] public float m20;
         [ProtoMember(10)] public float m21;
-        [ProtoMember(11)] public float m22;
+        [ProtoMember(11, IsRequired = true)] public float m22;
         [ProtoMember(12)] public float m23;
         [ProtoMember(13)] public float m30;
         [ProtoMember(14)] public float m31;
         [ProtoMember(15)] public float m32;
-        [ProtoMember(16)] public float m33;
+        [ProtoMember(16, IsRequired = true)] public float m33;
 
         /// <summary>
         /// Starts as the identity so a matrix absent from saved data, or a newly created keyframe,
-        /// leaves a transform unchanged rather than collapsing it to zero.
+        /// leaves a transform unchanged rather than collapsing it to zero. The diagonal is saved even
+        /// at 0, so a rotation or zero scale is not read back as this 1.
         /// </summary>
         public SerializableMatrix()
         {
@@ -183,10 +184,11 @@ namespace DataModel
         [ProtoMember(16)]public bool isIgnoringBoolean;
         /// <summary>
         /// -1 marks a shape with no ID, and for the parent field, no parent; code that reads these
-        /// must treat -1 as none rather than as an index.
+        /// must treat -1 as none rather than as an index. Both are saved even at 0, so an ID of 0 is
+        /// not read back as -1.
         /// </summary>
-        [ProtoMember(17)]public int shapeID = -1;
-        [ProtoMember(18)]public int parentShapeID = -1;
+        [ProtoMember(17, IsRequired = true)]public int shapeID = -1;
+        [ProtoMember(18, IsRequired = true)]public int parentShapeID = -1;
         [ProtoMember(19)]public List<string> visibilityFlags;
         [ProtoMember(20)]public bool isFlipped;
 

@@ -224,7 +224,8 @@ public sealed partial class DataModelSerializer : TypeModel
     }
 
     /// <summary>
-    /// Only non-zero cells reach the stream. An identity matrix writes fields 1, 6, 11 and 16 only:
+    /// The diagonal cells are always written, since the constructor starts them at 1; the others
+    /// reach the stream only when non-zero. An identity matrix writes fields 1, 6, 11 and 16 only:
     /// three 1-byte headers plus one 2-byte header for field 16, each with 4 data bytes, giving 21
     /// bytes.
     /// </summary>
@@ -237,27 +238,31 @@ public sealed partial class DataModelSerializer : TypeModel
         }
 
         // Field numbers run row by row, so m00 to m03 use 1 to 4 and m30 to m33 use 13 to 16.
-        WriteSingleField(1, obj.m00, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.m00, dest);
         WriteSingleField(2, obj.m01, dest);
         WriteSingleField(3, obj.m02, dest);
         WriteSingleField(4, obj.m03, dest);
         WriteSingleField(5, obj.m10, dest);
-        WriteSingleField(6, obj.m11, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Fixed32, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.m11, dest);
         WriteSingleField(7, obj.m12, dest);
         WriteSingleField(8, obj.m13, dest);
         WriteSingleField(9, obj.m20, dest);
         WriteSingleField(10, obj.m21, dest);
-        WriteSingleField(11, obj.m22, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed32, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.m22, dest);
         WriteSingleField(12, obj.m23, dest);
         WriteSingleField(13, obj.m30, dest);
         WriteSingleField(14, obj.m31, dest);
         WriteSingleField(15, obj.m32, dest);
-        WriteSingleField(16, obj.m33, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Fixed32, dest);
+        global::ProtoBuf.ProtoWriter.WriteSingle(obj.m33, dest);
     }
 
     /// <summary>
     /// A cell whose field is absent keeps the value already held by the object, which is how zero
-    /// cells skipped by the writer are restored.
+    /// off-diagonal cells skipped by the writer are restored.
     /// </summary>
     private static global::DataModel.SerializableMatrix Read(global::DataModel.SerializableMatrix obj, global::ProtoBuf.ProtoReader source)
     {
@@ -288,7 +293,7 @@ public sealed partial class DataModelSerializer : TypeModel
             // rejected.
             source.SkipField();
         }
-        // Guarantees a non-null matrix even when every cell was zero and nothing was written.
+        // Guarantees a non-null matrix even when nothing was written.
         if (obj is null) { global::ProtoBuf.ProtoReader.NoteObject(obj = new global::DataModel.SerializableMatrix(), source); }
         return obj;
     }

@@ -204,20 +204,14 @@ public sealed partial class DataModelSerializer : TypeModel
         }
 
         int shapeIDValue = obj.shapeID;
-        // A shapeID of 0 is not stored and reads back as 0. The same rule applies to every id
-        // field below.
-        if (shapeIDValue != 0)
-        {
-            ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(shapeIDValue, dest);
-        }
+        // shapeID and parentShapeID are stored even at 0, since an absent field reads back as the
+        // initialiser's -1. The id fields further below skip 0.
+        ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(shapeIDValue, dest);
 
         int parentShapeIDValue = obj.parentShapeID;
-        if (parentShapeIDValue != 0)
-        {
-            ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(parentShapeIDValue, dest);
-        }
+        ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
+        ProtoWriter.WriteInt32(parentShapeIDValue, dest);
 
         // Each string is written under its own field-19 header, in list order.
         List<string> visibilityFlagsValue = obj.visibilityFlags;

@@ -8,9 +8,10 @@ public sealed partial class DataModelSerializer : TypeModel
 {
 	/// <summary>
 	/// Writes each field as a protobuf field number and wire type followed by its value, in
-	/// ascending field number order. Null references, zero ints and false bools are skipped, so a
-	/// reader sees them as absent and keeps its own default. The field numbers are the stored
-	/// format: renumbering or reusing one makes existing saved designs read into the wrong member.
+	/// ascending field number order. Null references, zero ints and false bools (but for
+	/// isCustomisable) are skipped, so a reader sees them as absent and keeps its own default. The
+	/// field numbers are the stored format: renumbering or reusing one makes existing saved designs
+	/// read into the wrong member.
 	/// </summary>
 	private static void Write(DataModel.DataModelDesign design, ProtoWriter writer)
 	{
@@ -157,12 +158,10 @@ public sealed partial class DataModelSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(isShared, writer);
 		}
+		// Stored even when false, since an absent field reads back as the initialiser's true.
 		bool isCustomisable = design.isCustomisable;
-		if (isCustomisable)
-		{
-			ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(isCustomisable, writer);
-		}
+		ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, writer);
+		ProtoWriter.WriteBoolean(isCustomisable, writer);
 		string otherData = design.otherData;
 		if (otherData != null)
 		{

@@ -557,7 +557,8 @@ public sealed partial class DataModelSerializer : TypeModel
 
 	/// <summary>
 	/// Writes DataModelMeshMetadata fields in ascending field-number order. Zero, false and null
-	/// values are omitted, so a reader sees them as defaults.
+	/// values are omitted, but for isOnServer and isModifiedLocally, so a reader sees them as
+	/// defaults.
 	/// </summary>
 	private static void Write(DataModelMeshMetadata metadata, ProtoWriter writer)
 	{
@@ -839,18 +840,13 @@ public sealed partial class DataModelSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(20, WireType.String, writer);
 			ProtoWriter.WriteString(ownerName, writer);
 		}
+		// Both flags are stored even when false, since the constructor sets them to true.
 		bool isOnServer = metadata.isOnServer;
-		if (isOnServer)
-		{
-			ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(isOnServer, writer);
-		}
+		ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
+		ProtoWriter.WriteBoolean(isOnServer, writer);
 		bool isModifiedLocally = metadata.isModifiedLocally;
-		if (isModifiedLocally)
-		{
-			ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(isModifiedLocally, writer);
-		}
+		ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
+		ProtoWriter.WriteBoolean(isModifiedLocally, writer);
 		bool isInVoxelDrawer = metadata.isInVoxelDrawer;
 		if (isInVoxelDrawer)
 		{
