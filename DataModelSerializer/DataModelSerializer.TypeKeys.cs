@@ -95,19 +95,19 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
             case 14: return Read((DataModel.DataModelSwatch)value, reader);
             case 15: return Read((DataModel.DataModelTag)value, reader);
             case 16: return Read((DataModel.SerializableVector3)value, reader);
-            // Enum keys go through the _N helpers because value may be null when there is nothing
+            // Enum keys go through the Read helpers because value may be null when there is nothing
             // to fill, and unboxing null to an enum would throw NullReferenceException.
-            case 17: return _17(value, reader);
-            case 18: return _18(value, reader);
-            case 19: return _19(value, reader);
+            case 17: return ReadGradientType(value, reader);
+            case 18: return ReadGradientOrientation(value, reader);
+            case 19: return ReadModifierType(value, reader);
             case 20: return Read((DataModel.DataModelUndoHistory)value, reader);
             case 21: return Read((DataModel.SerializableMatrix)value, reader);
             case 22: return Read((DataModel.DataModelCamera)value, reader);
             case 23: return Read((DataModel.DataModelHero)value, reader);
             case 24: return Read((DataModel.SerializableVector2)value, reader);
-            case 25: return _25(value, reader);
+            case 25: return ReadMeshType(value, reader);
             case 26: return Read((DataModel.DataModelUndoRedoState)value, reader);
-            case 27: return _27(value, reader);
+            case 27: return ReadUndoRedoType(value, reader);
             case 28: return Read((DataModel.DataHeroPartSetup)value, reader);
             // Key 29 is the last entry in knownTypes, so the largest case in each switch must
             // match the array's length minus one.
@@ -119,16 +119,16 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
     /// default(GradientType) is passed instead, which is the enum's zero value. For example, a call
     /// with key 17 and value null reads starting from that zero value.
     /// </summary>
-    internal static object _17(object value, ProtoReader reader) { if(value != null) return Read((DataModel.GradientType)value, reader); else return Read(default(DataModel.GradientType), reader); }
-    internal static object _18(object value, ProtoReader reader) { if(value != null) return Read((DataModel.GradientOrientation)value, reader); else return Read(default(DataModel.GradientOrientation), reader); }
-    internal static object _19(object value, ProtoReader reader) { if(value != null) return Read((DataModel.ModifierType)value, reader); else return Read(default(DataModel.ModifierType), reader); }
+    internal static object ReadGradientType(object value, ProtoReader reader) { if(value != null) return Read((DataModel.GradientType)value, reader); else return Read(default(DataModel.GradientType), reader); }
+    internal static object ReadGradientOrientation(object value, ProtoReader reader) { if(value != null) return Read((DataModel.GradientOrientation)value, reader); else return Read(default(DataModel.GradientOrientation), reader); }
+    internal static object ReadModifierType(object value, ProtoReader reader) { if(value != null) return Read((DataModel.ModifierType)value, reader); else return Read(default(DataModel.ModifierType), reader); }
     /// <summary>
-    /// Follows the same null-to-default rule as _17, for MeshType at key 25.
+    /// Follows the same null-to-default rule as ReadGradientType, for MeshType at key 25.
     /// </summary>
-    internal static object _25(object value, ProtoReader reader) { if(value != null) return Read((DataModel.MeshType)value, reader); else return Read(default(DataModel.MeshType), reader); }
+    internal static object ReadMeshType(object value, ProtoReader reader) { if(value != null) return Read((DataModel.MeshType)value, reader); else return Read(default(DataModel.MeshType), reader); }
     /// <summary>
     /// Follows the same pattern for UndoRedoType at key 27. Each enum helper must use the same enum
     /// that knownTypes lists at its key.
     /// </summary>
-    internal static object _27(object value, ProtoReader reader) { if(value != null) return Read((DataModel.UndoRedoType)value, reader); else return Read(default(DataModel.UndoRedoType), reader); }
+    internal static object ReadUndoRedoType(object value, ProtoReader reader) { if(value != null) return Read((DataModel.UndoRedoType)value, reader); else return Read(default(DataModel.UndoRedoType), reader); }
 }
