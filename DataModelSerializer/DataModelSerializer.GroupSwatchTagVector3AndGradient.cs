@@ -119,15 +119,15 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
+                        global::DataModel.DataModelGroupBase group = obj;
                         string val = reader.ReadString();
                         if (val != null)
                         {
-                            __sage__ele.uniqueID = val;
+                            group.uniqueID = val;
                         }
                     }
                     continue;
@@ -135,18 +135,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
+                        global::DataModel.DataModelGroupBase group = obj;
                         global::DataModel.DataModelShapeBaseList subValue = obj.data;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.data = subValue;
+                            group.data = subValue;
                         }
                     }
                     continue;
@@ -154,15 +154,15 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
+                        global::DataModel.DataModelGroupBase group = obj;
                         string val = reader.ReadString();
                         if (val != null)
                         {
-                            __sage__ele.name = val;
+                            group.name = val;
                         }
                     }
                     continue;
@@ -170,96 +170,96 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.userID = reader.ReadInt32();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.userID = reader.ReadInt32();
                     }
                     continue;
                 case 5:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.creatorID = reader.ReadInt32();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.creatorID = reader.ReadInt32();
                     }
                     continue;
                 case 6:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.modificationDate = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.modificationDate = global::ProtoBuf.BclHelpers.ReadDateTime(reader);
                     }
                     continue;
                 case 7:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.isPublic = reader.ReadBoolean();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.isPublic = reader.ReadBoolean();
                     }
                     continue;
                 case 8:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.isInDrawer = reader.ReadBoolean();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.isInDrawer = reader.ReadBoolean();
                     }
                     continue;
                 case 9:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.isTemplate = reader.ReadBoolean();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.isTemplate = reader.ReadBoolean();
                     }
                     continue;
                 case 10:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        __sage__ele.isDeleted = reader.ReadBoolean();
+                        global::DataModel.DataModelGroupBase group = obj;
+                        group.isDeleted = reader.ReadBoolean();
                     }
                     continue;
                 case 11:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelGroupBase __sage__ele = obj;
-                        string[] oldVal = __sage__ele.tags;
+                        global::DataModel.DataModelGroupBase group = obj;
+                        string[] oldVal = group.tags;
                         string[] newVal;
                         var arr = new global::System.Collections.Generic.List<string>();
                         int field = reader.FieldNumber;
@@ -277,24 +277,24 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                         arr.CopyTo(newVal, field);
                         if (newVal != null)
                         {
-                            __sage__ele.tags = newVal;
+                            group.tags = newVal;
                         }
                     }
                     continue;
             }
             if (obj == null)
             {
-                global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-                global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                obj = __sage__outer;
+                global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+                global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                obj = target;
             }
             reader.SkipField();
         }
         if (obj == null)
         {
-            global::DataModel.DataModelGroupBase __sage__outer = new global::DataModel.DataModelGroupBase();
-            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-            obj = __sage__outer;
+            global::DataModel.DataModelGroupBase target = new global::DataModel.DataModelGroupBase();
+            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+            obj = target;
         }
         return obj;
     }
@@ -466,27 +466,27 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.uniqueID = reader.ReadInt32();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.uniqueID = reader.ReadInt32();
                     }
                     continue;
                 case 2:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         string val = reader.ReadString();
                         if (val != null)
                         {
-                            __sage__ele.textureUID = val;
+                            swatch.textureUID = val;
                         }
                     }
                     continue;
@@ -494,30 +494,30 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.isVideo = reader.ReadBoolean();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.isVideo = reader.ReadBoolean();
                     }
                     continue;
                 case 4:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableColor subValue = obj.color;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.color = subValue;
+                            swatch.color = subValue;
                         }
                     }
                     continue;
@@ -525,18 +525,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableColor subValue = obj.color2;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.color2 = subValue;
+                            swatch.color2 = subValue;
                         }
                     }
                     continue;
@@ -544,18 +544,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableColor subValue = obj.gradient;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.gradient = subValue;
+                            swatch.gradient = subValue;
                         }
                     }
                     continue;
@@ -563,18 +563,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableColor subValue = obj.texGradient;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.texGradient = subValue;
+                            swatch.texGradient = subValue;
                         }
                     }
                     continue;
@@ -582,18 +582,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableColor subValue = obj.outlineColor;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.outlineColor = subValue;
+                            swatch.outlineColor = subValue;
                         }
                     }
                     continue;
@@ -601,78 +601,78 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.outline = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.outline = reader.ReadSingle();
                     }
                     continue;
                 case 10:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.bound = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.bound = reader.ReadSingle();
                     }
                     continue;
                 case 11:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.textureBound = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.textureBound = reader.ReadSingle();
                     }
                     continue;
                 case 12:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.gradientStyle = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.gradientStyle = reader.ReadSingle();
                     }
                     continue;
                 case 13:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.textureGradientStyle = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.textureGradientStyle = reader.ReadSingle();
                     }
                     continue;
                 case 14:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableVector2 subValue = obj.textureScale;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.textureScale = subValue;
+                            swatch.textureScale = subValue;
                         }
                     }
                     continue;
@@ -680,18 +680,18 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
+                        global::DataModel.DataModelSwatch swatch = obj;
                         global::DataModel.SerializableVector2 subValue = obj.textureOffset;
                         var token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         subValue = Read(subValue, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         if (subValue != null)
                         {
-                            __sage__ele.textureOffset = subValue;
+                            swatch.textureOffset = subValue;
                         }
                     }
                     continue;
@@ -699,40 +699,40 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.gradientOrientation = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.gradientOrientation = reader.ReadSingle();
                     }
                     continue;
                 case 17:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelSwatch __sage__ele = obj;
-                        __sage__ele.textureGradientOrientation = reader.ReadSingle();
+                        global::DataModel.DataModelSwatch swatch = obj;
+                        swatch.textureGradientOrientation = reader.ReadSingle();
                     }
                     continue;
             }
             if (obj == null)
             {
-                global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-                global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                obj = __sage__outer;
+                global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+                global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                obj = target;
             }
             reader.SkipField();
         }
         if (obj == null)
         {
-            global::DataModel.DataModelSwatch __sage__outer = new global::DataModel.DataModelSwatch();
-            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-            obj = __sage__outer;
+            global::DataModel.DataModelSwatch target = new global::DataModel.DataModelSwatch();
+            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+            obj = target;
         }
         return obj;
     }
@@ -778,15 +778,15 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelTag __sage__outer = new global::DataModel.DataModelTag();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelTag target = new global::DataModel.DataModelTag();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelTag __sage__ele = obj;
+                        global::DataModel.DataModelTag tag = obj;
                         string val = reader.ReadString();
                         if (val != null)
                         {
-                            __sage__ele.text = val;
+                            tag.text = val;
                         }
                     }
                     continue;
@@ -794,44 +794,44 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelTag __sage__outer = new global::DataModel.DataModelTag();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelTag target = new global::DataModel.DataModelTag();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelTag __sage__ele = obj;
-                        __sage__ele.userID = reader.ReadInt32();
+                        global::DataModel.DataModelTag tag = obj;
+                        tag.userID = reader.ReadInt32();
                     }
                     continue;
                 case 3:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.DataModelTag __sage__outer = new global::DataModel.DataModelTag();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.DataModelTag target = new global::DataModel.DataModelTag();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.DataModelTag __sage__ele = obj;
+                        global::DataModel.DataModelTag tag = obj;
                         string val = reader.ReadString();
                         if (val != null)
                         {
-                            __sage__ele.languageCode = val;
+                            tag.languageCode = val;
                         }
                     }
                     continue;
             }
             if (obj == null)
             {
-                global::DataModel.DataModelTag __sage__outer = new global::DataModel.DataModelTag();
-                global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                obj = __sage__outer;
+                global::DataModel.DataModelTag target = new global::DataModel.DataModelTag();
+                global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                obj = target;
             }
             reader.SkipField();
         }
         if (obj == null)
         {
-            global::DataModel.DataModelTag __sage__outer = new global::DataModel.DataModelTag();
-            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-            obj = __sage__outer;
+            global::DataModel.DataModelTag target = new global::DataModel.DataModelTag();
+            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+            obj = target;
         }
         return obj;
     }
@@ -877,52 +877,52 @@ public sealed partial class DataModelSerializer : ProtoBuf.Meta.TypeModel
                     {
                         if (obj == null)
                         {
-                            global::DataModel.SerializableVector3 __sage__outer = new global::DataModel.SerializableVector3();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.SerializableVector3 target = new global::DataModel.SerializableVector3();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.SerializableVector3 __sage__ele = obj;
-                        __sage__ele.x = reader.ReadSingle();
+                        global::DataModel.SerializableVector3 vector = obj;
+                        vector.x = reader.ReadSingle();
                     }
                     continue;
                 case 2:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.SerializableVector3 __sage__outer = new global::DataModel.SerializableVector3();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.SerializableVector3 target = new global::DataModel.SerializableVector3();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.SerializableVector3 __sage__ele = obj;
-                        __sage__ele.y = reader.ReadSingle();
+                        global::DataModel.SerializableVector3 vector = obj;
+                        vector.y = reader.ReadSingle();
                     }
                     continue;
                 case 3:
                     {
                         if (obj == null)
                         {
-                            global::DataModel.SerializableVector3 __sage__outer = new global::DataModel.SerializableVector3();
-                            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                            obj = __sage__outer;
+                            global::DataModel.SerializableVector3 target = new global::DataModel.SerializableVector3();
+                            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                            obj = target;
                         }
-                        global::DataModel.SerializableVector3 __sage__ele = obj;
-                        __sage__ele.z = reader.ReadSingle();
+                        global::DataModel.SerializableVector3 vector = obj;
+                        vector.z = reader.ReadSingle();
                     }
                     continue;
             }
             if (obj == null)
             {
-                global::DataModel.SerializableVector3 __sage__outer = new global::DataModel.SerializableVector3();
-                global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-                obj = __sage__outer;
+                global::DataModel.SerializableVector3 target = new global::DataModel.SerializableVector3();
+                global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+                obj = target;
             }
             reader.SkipField();
         }
         if (obj == null)
         {
-            global::DataModel.SerializableVector3 __sage__outer = new global::DataModel.SerializableVector3();
-            global::ProtoBuf.ProtoReader.NoteObject(__sage__outer, reader);
-            obj = __sage__outer;
+            global::DataModel.SerializableVector3 target = new global::DataModel.SerializableVector3();
+            global::ProtoBuf.ProtoReader.NoteObject(target, reader);
+            obj = target;
         }
         return obj;
     }
