@@ -30,13 +30,13 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 					value = target;
 				}
 				{
-					global::DataModel.DataModelDesign target3 = value;
+					global::DataModel.DataModelDesign design = value;
 					string text = source.ReadString();
 					// A null string keeps the value already on the target instead of overwriting
 					// it.
 					if (text != null)
 					{
-						target3.globalUID = text;
+						design.globalUID = text;
 					}
 				}
 				break;
@@ -44,23 +44,23 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target4 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target4, source);
-					value = target4;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj3 = value;
+				global::DataModel.DataModelDesign design = value;
 				// The existing value is handed to the nested Read, so a second occurrence of field
 				// 2 merges into the same list object rather than replacing it.
-				global::DataModel.DataModelShapeBaseList target5 = value.data;
+				global::DataModel.DataModelShapeBaseList existing = value.data;
 				// StartSubItem and EndSubItem must bracket the nested read. Without them the
 				// nested loop would read past its length prefix into this message's fields.
-				global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelShapeBaseList dataModelShapeBaseList = global::DataModelSerializer.Read(target5, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token3, source);
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelShapeBaseList dataModelShapeBaseList = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				// A null result leaves the current member untouched.
 				if (dataModelShapeBaseList != null)
 				{
-					obj3.data = dataModelShapeBaseList;
+					design.data = dataModelShapeBaseList;
 				}
 				break;
 			}
@@ -68,15 +68,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target6 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target6, source);
-					value = target6;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target7 = value;
-				string text2 = source.ReadString();
-				if (text2 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target7.title = text2;
+					design.title = text;
 				}
 				break;
 			}
@@ -84,15 +84,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target8 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target8, source);
-					value = target8;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target9 = value;
-				string text3 = source.ReadString();
-				if (text3 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target9.description = text3;
+					design.description = text;
 				}
 				break;
 			}
@@ -100,24 +100,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target10 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target10, source);
-					value = target10;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target11 = value;
-				string text4 = source.ReadString();
-				if (text4 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target11.fileName = text4;
+					design.fileName = text;
 				}
 				break;
 			}
 			case 6:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target12 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target12, source);
-					value = target12;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -128,24 +128,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target13 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target13, source);
-					value = target13;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target14 = value;
-				string text5 = source.ReadString();
-				if (text5 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target14.authorName = text5;
+					design.authorName = text;
 				}
 				break;
 			}
 			case 8:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target15 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target15, source);
-					value = target15;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -156,9 +156,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 9:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target16 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target16, source);
-					value = target16;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -169,52 +169,47 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target17 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target17, source);
-					value = target17;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign dataModelDesign = value;
+				global::DataModel.DataModelDesign design = value;
 				// Repeated strings are appended to any tags already on the object, never replacing
 				// them. Two existing tags plus three read in this run give a five-element array,
 				// with the old tags first.
-				string[] existingTags = dataModelDesign.tags;
-				List<string> list3 = new List<string>();
+				string[] existingTags = design.tags;
+				List<string> newTags = new List<string>();
 				// The field number is captured so consecutive entries with the same number are
 				// consumed in one pass. An interleaved field would start a new run and append
 				// again.
-				int fieldNumber3 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					// Each tag becomes one array element, including empty strings.
-					list3.Add(source.ReadString());
+					newTags.Add(source.ReadString());
 				}
-				while (source.TryReadFieldHeader(fieldNumber3));
-				string[] oldTags = existingTags;
-				int num2;
+				while (source.TryReadFieldHeader(fieldNumber));
+				int existingLength;
 				if (existingTags == null)
 				{
-					num2 = 0;
+					existingLength = 0;
 				}
 				else
 				{
-					num2 = oldTags.Length;
+					existingLength = existingTags.Length;
 				}
-				// fieldNumber3 is reused here to hold the count of existing tags, which is the
-				// offset where the new tags are copied.
-				fieldNumber3 = num2;
-				string[] array5 = new string[fieldNumber3 + list3.Count];
-				if (fieldNumber3 != 0)
+				string[] tags = new string[existingLength + newTags.Count];
+				if (existingLength != 0)
 				{
 					// Existing tags are copied only when there are some, so a null array is
 					// treated as empty.
-					existingTags.CopyTo(array5, 0);
+					existingTags.CopyTo(tags, 0);
 				}
-				list3.CopyTo(array5, fieldNumber3);
-				string[] array6 = array5;
-				// array5 is always freshly allocated, so this assignment always happens.
-				if (array5 != null)
+				newTags.CopyTo(tags, existingLength);
+				// tags is always freshly allocated, so this assignment always happens.
+				if (tags != null)
 				{
-					dataModelDesign.tags = array6;
+					design.tags = tags;
 				}
 				break;
 			}
@@ -222,26 +217,26 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target18 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target18, source);
-					value = target18;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target19 = value;
+				global::DataModel.DataModelDesign design = value;
 				// AppendBytes concatenates onto any existing snapshot bytes. A repeated field 11
 				// therefore extends the image rather than replacing it.
-				byte[] array7 = global::ProtoBuf.ProtoReader.AppendBytes(value.snapshotTexture, source);
-				if (array7 != null)
+				byte[] snapshot = global::ProtoBuf.ProtoReader.AppendBytes(value.snapshotTexture, source);
+				if (snapshot != null)
 				{
-					target19.snapshotTexture = array7;
+					design.snapshotTexture = snapshot;
 				}
 				break;
 			}
 			case 12:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target20 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target20, source);
-					value = target20;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -252,20 +247,20 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target21 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target21, source);
-					value = target21;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj7 = value;
+				global::DataModel.DataModelDesign design = value;
 				// Colour sub-messages merge into the existing SerializableColor when one is
 				// present.
-				global::DataModel.SerializableColor target22 = value.colorWheels;
-				global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(target22, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token7, source);
+				global::DataModel.SerializableColor existing = value.colorWheels;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (serializableColor != null)
 				{
-					obj7.colorWheels = serializableColor;
+					design.colorWheels = serializableColor;
 				}
 				break;
 			}
@@ -273,18 +268,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target23 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target23, source);
-					value = target23;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj8 = value;
-				global::DataModel.SerializableColor target24 = value.colorBearings;
-				global::ProtoBuf.SubItemToken token8 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableColor serializableColor2 = global::DataModelSerializer.Read(target24, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token8, source);
-				if (serializableColor2 != null)
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.SerializableColor existing = value.colorBearings;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (serializableColor != null)
 				{
-					obj8.colorBearings = serializableColor2;
+					design.colorBearings = serializableColor;
 				}
 				break;
 			}
@@ -292,18 +287,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target25 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target25, source);
-					value = target25;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj9 = value;
-				global::DataModel.SerializableColor target26 = value.colorTrucks;
-				global::ProtoBuf.SubItemToken token9 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableColor serializableColor3 = global::DataModelSerializer.Read(target26, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token9, source);
-				if (serializableColor3 != null)
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.SerializableColor existing = value.colorTrucks;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (serializableColor != null)
 				{
-					obj9.colorTrucks = serializableColor3;
+					design.colorTrucks = serializableColor;
 				}
 				break;
 			}
@@ -311,18 +306,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target27 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target27, source);
-					value = target27;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj10 = value;
-				global::DataModel.SerializableColor target28 = value.colorBushings;
-				global::ProtoBuf.SubItemToken token10 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableColor serializableColor4 = global::DataModelSerializer.Read(target28, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token10, source);
-				if (serializableColor4 != null)
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.SerializableColor existing = value.colorBushings;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (serializableColor != null)
 				{
-					obj10.colorBushings = serializableColor4;
+					design.colorBushings = serializableColor;
 				}
 				break;
 			}
@@ -330,27 +325,27 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target29 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target29, source);
-					value = target29;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj11 = value;
-				global::DataModel.SerializableColor target30 = value.colorBase;
-				global::ProtoBuf.SubItemToken token11 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableColor serializableColor5 = global::DataModelSerializer.Read(target30, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token11, source);
-				if (serializableColor5 != null)
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.SerializableColor existing = value.colorBase;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableColor serializableColor = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (serializableColor != null)
 				{
-					obj11.colorBase = serializableColor5;
+					design.colorBase = serializableColor;
 				}
 				break;
 			}
 			case 24:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target31 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target31, source);
-					value = target31;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -360,9 +355,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 25:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target32 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target32, source);
-					value = target32;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -372,9 +367,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 26:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target33 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target33, source);
-					value = target33;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -385,15 +380,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target34 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target34, source);
-					value = target34;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target35 = value;
-				string text6 = source.ReadString();
-				if (text6 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target35.otherData = text6;
+					design.otherData = text;
 				}
 				break;
 			}
@@ -401,20 +396,20 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target36 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target36, source);
-					value = target36;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj17 = value;
+				global::DataModel.DataModelDesign design = value;
 				// Doodle data is merged the same way as the other nested objects, reusing the
 				// current instance.
-				global::DataModel.DataModelDoodle target37 = value.doodleData;
-				global::ProtoBuf.SubItemToken token15 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelDoodle dataModelDoodle = global::DataModelSerializer.Read(target37, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token15, source);
+				global::DataModel.DataModelDoodle existing = value.doodleData;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelDoodle dataModelDoodle = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (dataModelDoodle != null)
 				{
-					obj17.doodleData = dataModelDoodle;
+					design.doodleData = dataModelDoodle;
 				}
 				break;
 			}
@@ -422,20 +417,20 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target38 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target38, source);
-					value = target38;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj18 = value;
+				global::DataModel.DataModelDesign design = value;
 				// oldCameraData (field 29) and cameraData (field 36) are separate members read by
 				// the same camera reader.
-				global::DataModel.DataModelCamera target39 = value.oldCameraData;
-				global::ProtoBuf.SubItemToken token16 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelCamera dataModelCamera = global::DataModelSerializer.Read(target39, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token16, source);
+				global::DataModel.DataModelCamera existing = value.oldCameraData;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelCamera dataModelCamera = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (dataModelCamera != null)
 				{
-					obj18.oldCameraData = dataModelCamera;
+					design.oldCameraData = dataModelCamera;
 				}
 				break;
 			}
@@ -443,18 +438,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target40 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target40, source);
-					value = target40;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj19 = value;
-				global::DataModel.SerializableVector3 target41 = value.location;
-				global::ProtoBuf.SubItemToken token17 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.SerializableVector3 serializableVector = global::DataModelSerializer.Read(target41, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token17, source);
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.SerializableVector3 existing = value.location;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.SerializableVector3 serializableVector = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (serializableVector != null)
 				{
-					obj19.location = serializableVector;
+					design.location = serializableVector;
 				}
 				break;
 			}
@@ -462,15 +457,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target42 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target42, source);
-					value = target42;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target43 = value;
-				string text7 = source.ReadString();
-				if (text7 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target43.parentUID = text7;
+					design.parentUID = text;
 				}
 				break;
 			}
@@ -478,15 +473,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target44 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target44, source);
-					value = target44;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target45 = value;
-				string text8 = source.ReadString();
-				if (text8 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target45.appVersion = text8;
+					design.appVersion = text;
 				}
 				break;
 			}
@@ -494,18 +489,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target46 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target46, source);
-					value = target46;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj22 = value;
-				global::DataModel.DataModelCharacter target47 = value.characterData;
-				global::ProtoBuf.SubItemToken token20 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelCharacter dataModelCharacter = global::DataModelSerializer.Read(target47, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token20, source);
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.DataModelCharacter existing = value.characterData;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelCharacter dataModelCharacter = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (dataModelCharacter != null)
 				{
-					obj22.characterData = dataModelCharacter;
+					design.characterData = dataModelCharacter;
 				}
 				break;
 			}
@@ -513,55 +508,55 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target48 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target48, source);
-					value = target48;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target49 = value;
-				string text9 = source.ReadString();
-				if (text9 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target49.languageCode = text9;
+					design.languageCode = text;
 				}
 				break;
 			}
 			case 35:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target50 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target50, source);
-					value = target50;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
-					global::DataModel.DataModelDesign dataModelDesign2 = value;
-					// list2 keeps the original reference so a newly created list can be told apart
-					// from one that was reused.
-					List<global::DataModel.DataModelTag> list = dataModelDesign2.tagDatas;
-					List<global::DataModel.DataModelTag> list2;
-					if ((list2 = list) == null)
+					global::DataModel.DataModelDesign design = value;
+					// originalList keeps the original reference so a newly created list can be told
+					// apart from one that was reused.
+					List<global::DataModel.DataModelTag> list = design.tagDatas;
+					List<global::DataModel.DataModelTag> originalList;
+					if ((originalList = list) == null)
 					{
 						// A list is allocated only when the design has none. Otherwise entries are
 						// added in place to the existing list.
 						list = new List<global::DataModel.DataModelTag>();
 					}
-					int fieldNumber7 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						List<global::DataModel.DataModelTag> tagList = list;
-						global::ProtoBuf.SubItemToken token21 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+						global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
 						// Each tag is read with a null target, so every entry becomes a new
 						// DataModelTag rather than merging into an earlier one.
 						global::DataModel.DataModelTag tag = global::DataModelSerializer.Read((global::DataModel.DataModelTag)null, source);
-						global::ProtoBuf.ProtoReader.EndSubItem(token21, source);
+						global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 						tagList.Add(tag);
 					}
-					while (source.TryReadFieldHeader(fieldNumber7));
+					while (source.TryReadFieldHeader(fieldNumber));
 					// The list is written back only when it was newly created. An existing list
 					// already holds the added tags.
-					List<global::DataModel.DataModelTag> newList = (list2 != list) ? list : null;
+					List<global::DataModel.DataModelTag> newList = (originalList != list) ? list : null;
 					if (newList != null)
 					{
-						dataModelDesign2.tagDatas = newList;
+						design.tagDatas = newList;
 					}
 				}
 				break;
@@ -569,18 +564,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target51 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target51, source);
-					value = target51;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj26 = value;
-				global::DataModel.DataModelCamera target52 = value.cameraData;
-				global::ProtoBuf.SubItemToken token24 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelCamera dataModelCamera2 = global::DataModelSerializer.Read(target52, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token24, source);
-				if (dataModelCamera2 != null)
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.DataModelCamera existing = value.cameraData;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelCamera dataModelCamera = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (dataModelCamera != null)
 				{
-					obj26.cameraData = dataModelCamera2;
+					design.cameraData = dataModelCamera;
 				}
 				break;
 			}
@@ -588,24 +583,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target53 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target53, source);
-					value = target53;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target54 = value;
-				string text10 = source.ReadString();
-				if (text10 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target54.authorPictureUrl = text10;
+					design.authorPictureUrl = text;
 				}
 				break;
 			}
 			case 38:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target55 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target55, source);
-					value = target55;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -615,9 +610,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 39:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target56 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target56, source);
-					value = target56;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -628,9 +623,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 40:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target57 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target57, source);
-					value = target57;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -641,18 +636,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target58 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target58, source);
-					value = target58;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign obj29 = value;
-				global::DataModel.DataModelHero target59 = value.heroData;
-				global::ProtoBuf.SubItemToken token28 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-				global::DataModel.DataModelHero dataModelHero = global::DataModelSerializer.Read(target59, source);
-				global::ProtoBuf.ProtoReader.EndSubItem(token28, source);
+				global::DataModel.DataModelDesign design = value;
+				global::DataModel.DataModelHero existing = value.heroData;
+				global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
+				global::DataModel.DataModelHero dataModelHero = global::DataModelSerializer.Read(existing, source);
+				global::ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (dataModelHero != null)
 				{
-					obj29.heroData = dataModelHero;
+					design.heroData = dataModelHero;
 				}
 				break;
 			}
@@ -660,24 +655,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target60 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target60, source);
-					value = target60;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target61 = value;
-				string text11 = source.ReadString();
-				if (text11 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target61.bgColor = text11;
+					design.bgColor = text;
 				}
 				break;
 			}
 			case 43:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target62 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target62, source);
-					value = target62;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -688,24 +683,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target63 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target63, source);
-					value = target63;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target64 = value;
-				string text12 = source.ReadString();
-				if (text12 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target64.challengeTitle = text12;
+					design.challengeTitle = text;
 				}
 				break;
 			}
 			case 45:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target65 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target65, source);
-					value = target65;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -716,24 +711,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target66 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target66, source);
-					value = target66;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target67 = value;
-				string text13 = source.ReadString();
-				if (text13 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target67.competitionTitle = text13;
+					design.competitionTitle = text;
 				}
 				break;
 			}
 			case 47:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target68 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target68, source);
-					value = target68;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -744,15 +739,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target69 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target69, source);
-					value = target69;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target70 = value;
-				string text14 = source.ReadString();
-				if (text14 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target70.parentAuthorName = text14;
+					design.parentAuthorName = text;
 				}
 				break;
 			}
@@ -760,24 +755,24 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			{
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target71 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target71, source);
-					value = target71;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
-				global::DataModel.DataModelDesign target72 = value;
-				string text15 = source.ReadString();
-				if (text15 != null)
+				global::DataModel.DataModelDesign design = value;
+				string text = source.ReadString();
+				if (text != null)
 				{
-					target72.parentTitle = text15;
+					design.parentTitle = text;
 				}
 				break;
 			}
 			case 50:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target73 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target73, source);
-					value = target73;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				{
 					global::DataModel.DataModelDesign design = value;
@@ -789,9 +784,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			default:
 				if (value == null)
 				{
-					global::DataModel.DataModelDesign target74 = new global::DataModel.DataModelDesign();
-					global::ProtoBuf.ProtoReader.NoteObject(target74, source);
-					value = target74;
+					global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+					global::ProtoBuf.ProtoReader.NoteObject(target, source);
+					value = target;
 				}
 				source.SkipField();
 				break;
@@ -800,9 +795,9 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		// An empty message still yields a fresh registered design, so callers never receive null.
 		if (value == null)
 		{
-			global::DataModel.DataModelDesign target75 = new global::DataModel.DataModelDesign();
-			global::ProtoBuf.ProtoReader.NoteObject(target75, source);
-			value = target75;
+			global::DataModel.DataModelDesign target = new global::DataModel.DataModelDesign();
+			global::ProtoBuf.ProtoReader.NoteObject(target, source);
+			value = target;
 		}
 		return value;
 	}
@@ -822,21 +817,20 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::DataModel.SerializableVector3[] vertices = value.vertices;
 		if (vertices != null)
 		{
-			global::DataModel.SerializableVector3[] array = vertices;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < vertices.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector = array[i];
+				global::DataModel.SerializableVector3 vertex = vertices[i];
 				// Null elements are skipped. An array of 4 vertices with one null writes 3
 				// entries, so indices shift on reload.
-				if (serializableVector != null)
+				if (vertex != null)
 				{
 					// Each vector is a length-delimited sub-message (WireType.String) under the
 					// same repeated field number.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 					// StartSubItem reserves the length prefix, and EndSubItem fills it in after
 					// the nested Write.
-					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector, dest);
-					global::DataModelSerializer.Write(serializableVector, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(vertex, dest);
+					global::DataModelSerializer.Write(vertex, dest);
 					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
@@ -844,18 +838,17 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::DataModel.SerializableVector2[] uv = value.uv;
 		if (uv != null)
 		{
-			global::DataModel.SerializableVector2[] array2 = uv;
-			for (int j = 0; j < array2.Length; j++)
+			for (int i = 0; i < uv.Length; i++)
 			{
-				global::DataModel.SerializableVector2 serializableVector2 = array2[j];
-				if (serializableVector2 != null)
+				global::DataModel.SerializableVector2 uvPoint = uv[i];
+				if (uvPoint != null)
 				{
 					// Each UV entry is written the same way as the vertices, and null entries are
 					// dropped here too.
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector2, dest);
-					global::DataModelSerializer.Write(serializableVector2, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(uvPoint, dest);
+					global::DataModelSerializer.Write(uvPoint, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
@@ -864,13 +857,12 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		int[] triangles = value.triangles;
 		if (triangles != null)
 		{
-			int[] array3 = triangles;
-			for (int k = 0; k < array3.Length; k++)
+			for (int i = 0; i < triangles.Length; i++)
 			{
-				int num = array3[k];
+				int triangleIndex = triangles[i];
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 				// WriteInt32 on a negative index takes ten bytes as a varint.
-				global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(triangleIndex, dest);
 			}
 		}
 		// Control points use fields 4, 5 and 6. Null entries are dropped independently in each
@@ -878,48 +870,45 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::DataModel.SerializableVector3[] points = value.points;
 		if (points != null)
 		{
-			global::DataModel.SerializableVector3[] array4 = points;
-			for (int l = 0; l < array4.Length; l++)
+			for (int i = 0; i < points.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector3 = array4[l];
-				if (serializableVector3 != null)
+				global::DataModel.SerializableVector3 point = points[i];
+				if (point != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector3, dest);
-					global::DataModelSerializer.Write(serializableVector3, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token3, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(point, dest);
+					global::DataModelSerializer.Write(point, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
 		global::DataModel.SerializableVector3[] inControls = value.inControls;
 		if (inControls != null)
 		{
-			global::DataModel.SerializableVector3[] array5 = inControls;
-			for (int m = 0; m < array5.Length; m++)
+			for (int i = 0; i < inControls.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector4 = array5[m];
-				if (serializableVector4 != null)
+				global::DataModel.SerializableVector3 inControl = inControls[i];
+				if (inControl != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token4 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector4, dest);
-					global::DataModelSerializer.Write(serializableVector4, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token4, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(inControl, dest);
+					global::DataModelSerializer.Write(inControl, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
 		global::DataModel.SerializableVector3[] outControls = value.outControls;
 		if (outControls != null)
 		{
-			global::DataModel.SerializableVector3[] array6 = outControls;
-			for (int n = 0; n < array6.Length; n++)
+			for (int i = 0; i < outControls.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector5 = array6[n];
-				if (serializableVector5 != null)
+				global::DataModel.SerializableVector3 outControl = outControls[i];
+				if (outControl != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector5, dest);
-					global::DataModelSerializer.Write(serializableVector5, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token5, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(outControl, dest);
+					global::DataModelSerializer.Write(outControl, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
@@ -928,20 +917,19 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		bool[] natural = value.natural;
 		if (natural != null)
 		{
-			bool[] array7 = natural;
-			for (int num2 = 0; num2 < array7.Length; num2++)
+			for (int i = 0; i < natural.Length; i++)
 			{
-				bool value2 = array7[num2];
+				bool isNatural = natural[i];
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteBoolean(value2, dest);
+				global::ProtoBuf.ProtoWriter.WriteBoolean(isNatural, dest);
 			}
 		}
-		int num3 = value.vertexCount;
+		int vertexCount = value.vertexCount;
 		// A zero vertexCount is omitted, and the reader's default stands in for it.
-		if (num3 != 0)
+		if (vertexCount != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(vertexCount, dest);
 		}
 		bool isFilled = value.isFilled;
 		// Only true is written. False is the default and is left out.
@@ -963,16 +951,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::DataModel.SerializableVector3[] normals = value.normals;
 		if (normals != null)
 		{
-			global::DataModel.SerializableVector3[] array8 = normals;
-			for (int num4 = 0; num4 < array8.Length; num4++)
+			for (int i = 0; i < normals.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector6 = array8[num4];
-				if (serializableVector6 != null)
+				global::DataModel.SerializableVector3 normal = normals[i];
+				if (normal != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token6 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector6, dest);
-					global::DataModelSerializer.Write(serializableVector6, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token6, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(normal, dest);
+					global::DataModelSerializer.Write(normal, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
@@ -981,32 +968,30 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 		global::DataModel.SerializableVector3[] attachmentPoints = value.attachmentPoints;
 		if (attachmentPoints != null)
 		{
-			global::DataModel.SerializableVector3[] array9 = attachmentPoints;
-			for (int num5 = 0; num5 < array9.Length; num5++)
+			for (int i = 0; i < attachmentPoints.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector7 = array9[num5];
-				if (serializableVector7 != null)
+				global::DataModel.SerializableVector3 attachmentPoint = attachmentPoints[i];
+				if (attachmentPoint != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector7, dest);
-					global::DataModelSerializer.Write(serializableVector7, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token7, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(attachmentPoint, dest);
+					global::DataModelSerializer.Write(attachmentPoint, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
 		global::DataModel.SerializableVector3[] attachmentRotations = value.attachmentRotations;
 		if (attachmentRotations != null)
 		{
-			global::DataModel.SerializableVector3[] array10 = attachmentRotations;
-			for (int num6 = 0; num6 < array10.Length; num6++)
+			for (int i = 0; i < attachmentRotations.Length; i++)
 			{
-				global::DataModel.SerializableVector3 serializableVector8 = array10[num6];
-				if (serializableVector8 != null)
+				global::DataModel.SerializableVector3 attachmentRotation = attachmentRotations[i];
+				if (attachmentRotation != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token8 = global::ProtoBuf.ProtoWriter.StartSubItem(serializableVector8, dest);
-					global::DataModelSerializer.Write(serializableVector8, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token8, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(attachmentRotation, dest);
+					global::DataModelSerializer.Write(attachmentRotation, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}

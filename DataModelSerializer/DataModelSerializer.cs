@@ -512,31 +512,31 @@ public sealed partial class DataModelSerializer : TypeModel
         SerializableVector3[] bonePositions = value.bonePositions;
         if (bonePositions != null)
         {
-            foreach (SerializableVector3 serializableVector in bonePositions)
+            foreach (SerializableVector3 bonePosition in bonePositions)
             {
                 // Null bone positions are skipped. Positions and rotations are filtered
                 // separately, so nulls in either array can shift how the two line up by index
                 // after reading.
-                if (serializableVector != null)
+                if (bonePosition != null)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(18, WireType.String, writer);
-                    SubItemToken item = ProtoBuf.ProtoWriter.StartSubItem(serializableVector, writer);
-                    DataModelSerializer.Write(serializableVector, writer);
-                    ProtoBuf.ProtoWriter.EndSubItem(item, writer);
+                    SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(bonePosition, writer);
+                    DataModelSerializer.Write(bonePosition, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
         }
         SerializableVector3[] boneRotations = value.boneRotations;
         if (boneRotations != null)
         {
-            foreach (SerializableVector3 serializableVector2 in boneRotations)
+            foreach (SerializableVector3 boneRotation in boneRotations)
             {
-                if (serializableVector2 != null)
+                if (boneRotation != null)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(19, WireType.String, writer);
-                    SubItemToken item = ProtoBuf.ProtoWriter.StartSubItem(serializableVector2, writer);
-                    DataModelSerializer.Write(serializableVector2, writer);
-                    ProtoBuf.ProtoWriter.EndSubItem(item, writer);
+                    SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(boneRotation, writer);
+                    DataModelSerializer.Write(boneRotation, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
         }
