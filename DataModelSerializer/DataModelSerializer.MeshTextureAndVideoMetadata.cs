@@ -45,14 +45,14 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			global::DataModel.DataModelMeshMetadata obj9 = obj;
 			string[] oldValues = obj9.tags;
 			global::System.Collections.Generic.List<string> newValues = new global::System.Collections.Generic.List<string>();
-			int readFieldNumberNeg9 = reader.FieldNumber;
+			int fieldNumber9 = reader.FieldNumber;
 			// A repeated string field arrives as consecutive entries with the same field number.
 			// This loop consumes the whole run, so a run of 3 tags yields 3 entries before control
 			// returns to the outer switch.
 			do
 			{
 				newValues.Add(reader.ReadString());
-			} while(reader.TryReadFieldHeader(readFieldNumberNeg9));
+			} while(reader.TryReadFieldHeader(fieldNumber9));
 			// New tags are appended after any tags already on the object, never replacing them.
 			// For example, 2 existing tags plus 3 read here give an array of 5, with the old tags
 			// first.
@@ -62,17 +62,17 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			newValues.CopyTo(values9, length9);
 			// This assignment never leaves the field null, because an array is always allocated
 			// above, even one of length 0.
-			string[] values11 = values9; if (values9 != null) obj9.tags = values11;
+			if (values9 != null) obj9.tags = values9;
 			break;
 		case 10:
 			if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::DataModel.DataModelMeshMetadata(), reader);
 			global::DataModel.DataModelMeshMetadata obj10 = obj;
-			int tmp12 = reader.ReadInt32();
-			global::DataModel.MeshType val12;
+			int meshTypeNumber = reader.ReadInt32();
+			global::DataModel.MeshType meshType;
 			// Only the listed MeshType values are accepted: 0 to 3 and 100 to 113. Any other
 			// number stops the read with an enum error rather than storing an unknown value, so a
 			// new MeshType member must be added to this list or older readers will reject it.
-			switch(tmp12) {
+			switch(meshTypeNumber) {
 			case 0:
 			case 1:
 			case 2:
@@ -91,15 +91,15 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			case 111:
 			case 112:
 			case 113:
-				val12 = (global::DataModel.MeshType)tmp12;
+				meshType = (global::DataModel.MeshType)meshTypeNumber;
 				break;
 			default:
-                reader.ThrowEnumException(typeof(global::DataModel.MeshType), tmp12);
+                reader.ThrowEnumException(typeof(global::DataModel.MeshType), meshTypeNumber);
 				// This assignment only keeps the compiler satisfied, since the call above throws.
-				val12 = default(global::DataModel.MeshType);
+				meshType = default(global::DataModel.MeshType);
 				break;
 			}
-            obj10.meshType = val12;
+            obj10.meshType = meshType;
 			break;
 		case 11:
 			if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::DataModel.DataModelMeshMetadata(), reader);
@@ -124,22 +124,21 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			// An existing list is reused and extended, so items merged from several runs
 			// accumulate in one list.
 			if (tagDatas15 == null) tagDatas15 = new global::System.Collections.Generic.List<global::DataModel.DataModelTag>();
-			int readFieldNumberPos15 = reader.FieldNumber;
+			int fieldNumber15 = reader.FieldNumber;
 			do
 			{
 				{
-					global::System.Collections.Generic.List<global::DataModel.DataModelTag> _tagDatas15 = tagDatas15;
 					// Each tag is a length-delimited nested message. StartSubItem and EndSubItem
 					// bound the inner Read to that length, so a tag field the reader does not know
 					// cannot run into the next tag.
-					global::ProtoBuf.SubItemToken _token15 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
+					global::ProtoBuf.SubItemToken token15 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
 					// Passing null makes the nested Read create a fresh DataModelTag for every
 					// entry.
-					global::DataModel.DataModelTag _fieldValue15 = Read((global::DataModel.DataModelTag)null, reader);
-					global::ProtoBuf.ProtoReader.EndSubItem(_token15, reader);
-					_tagDatas15.Add(_fieldValue15);
+					global::DataModel.DataModelTag tag15 = Read((global::DataModel.DataModelTag)null, reader);
+					global::ProtoBuf.ProtoReader.EndSubItem(token15, reader);
+					tagDatas15.Add(tag15);
 				}
-			} while(reader.TryReadFieldHeader(readFieldNumberPos15));
+			} while(reader.TryReadFieldHeader(fieldNumber15));
 			// The list is assigned back only when a new one was created; if the object's own list
 			// was reused, it has already been mutated in place.
 			global::System.Collections.Generic.List<global::DataModel.DataModelTag> tags15 = ReferenceEquals(tagDatas15, obj15.tagDatas) ? null : tagDatas15; if (tags15 != null) obj15.tagDatas = tags15;
@@ -292,18 +291,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			global::DataModel.DataModelTextureMetadata obj8 = obj;
 			string[] oldValues = obj8.tags;
 			global::System.Collections.Generic.List<string> newValues = new global::System.Collections.Generic.List<string>();
-			int readFieldNumberNeg8 = reader.FieldNumber;
+			int fieldNumber8 = reader.FieldNumber;
 			do
 			{
 				newValues.Add(reader.ReadString());
-			} while(reader.TryReadFieldHeader(readFieldNumberNeg8));
+			} while(reader.TryReadFieldHeader(fieldNumber8));
 			// New tags are appended after the existing ones, as in the mesh reader, so reading
 			// into a populated object grows the array instead of replacing it.
 			int length8 = oldValues == null ? 0 : oldValues.Length, newLength8 = length8 + newValues.Count;
 			string[] values8 = new string[newLength8];
 			if (length8 != 0) oldValues.CopyTo(values8, 0);
 			newValues.CopyTo(values8, length8);
-			string[] values10 = values8; if (values8 != null) obj8.tags = values10;
+			if (values8 != null) obj8.tags = values8;
 			break;
 		default:
 			if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::DataModel.DataModelTextureMetadata(), reader);
@@ -393,18 +392,18 @@ public sealed partial class DataModelSerializer : global::ProtoBuf.Meta.TypeMode
 			global::DataModel.DataModelVideoMetadata obj9 = obj;
 			string[] oldValues = obj9.tags;
 			global::System.Collections.Generic.List<string> newValues = new global::System.Collections.Generic.List<string>();
-			int readFieldNumberNeg9 = reader.FieldNumber;
+			int fieldNumber9 = reader.FieldNumber;
 			do
 			{
 				newValues.Add(reader.ReadString());
-			} while(reader.TryReadFieldHeader(readFieldNumberNeg9));
+			} while(reader.TryReadFieldHeader(fieldNumber9));
 			// Tags read here are appended to any existing array. A video read twice into the same
 			// object therefore ends up with both sets of tags.
 			int length9 = oldValues == null ? 0 : oldValues.Length, newLength9 = length9 + newValues.Count;
 			string[] values9 = new string[newLength9];
 			if (length9 != 0) oldValues.CopyTo(values9, 0);
 			newValues.CopyTo(values9, length9);
-			string[] values11 = values9; if (values9 != null) obj9.tags = values11;
+			if (values9 != null) obj9.tags = values9;
 			break;
 		default:
 			if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::DataModel.DataModelVideoMetadata(), reader);
